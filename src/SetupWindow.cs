@@ -22,7 +22,6 @@ namespace RanPoliceSetup
             Title = "安装程序";
             Width = 880;
             Height = 620;
-            ResizeMode = ResizeMode.NoResize;
             Background = new SolidColorBrush(Color.FromRgb(0x26, 0x26, 0x2A));
 
             var panel = new StackPanel { Margin = new Thickness(56), Children = { heading, text, progress } };
